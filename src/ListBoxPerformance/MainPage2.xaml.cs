@@ -13,7 +13,7 @@ namespace ListBoxPerformance
     public partial class MainPage2 : PhoneApplicationPage
     {
         /// <summary>
-        /// The buttons look rows up by position in this list.
+        /// The buttons look rows up by position in this list: row N (Index counts from 1) sits at source[N - 1].
         /// </summary>
         private List<DummyData> source;
         private int totalCount = 10000;
@@ -33,7 +33,7 @@ namespace ListBoxPerformance
             DummyData firstItem = this.DataBoundListBox1.RealizedItems[0] as DummyData;
 
             // Just to be sure, calculate a valid index instead of blindly substracting.
-            int index = Math.Max(0, firstItem.Index - 1000);
+            int index = Math.Max(0, firstItem.Index - 1 - 1000);
             // The clamp keeps the lookup in range: from row 500 the back jump goes to the first
             // element instead of a negative position.
             DummyData item = source[index];
@@ -47,7 +47,7 @@ namespace ListBoxPerformance
             DummyData firstItem = this.DataBoundListBox1.RealizedItems[0] as DummyData;
 
             // Just to be sure, calculate a valid index instead of blindly adding.
-            int index = Math.Min(this.source.Count - 1, firstItem.Index + 1000);
+            int index = Math.Min(this.source.Count - 1, firstItem.Index - 1 + 1000);
             // Capped at Count - 1, so near the end a forward jump stops at the last element.
             DummyData item = source[index];
 

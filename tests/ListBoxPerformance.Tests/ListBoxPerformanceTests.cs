@@ -34,5 +34,25 @@ namespace ListBoxPerformance.Tests
             Assert.Equal("Images/14.png", rows[13].IconUri.ToString());
             Assert.Equal("Images/1.png", rows[14].IconUri.ToString());
         }
+
+        [Fact]
+        public void ButtonsJumpAThousandRowsWithinTheList()
+        {
+            App app = PhoneHost.Launch();
+
+            Assert.True(PhoneHost.Tap(app, "+1000"));
+            Assert.EndsWith(" DummyData1001", PhoneHost.Screen(app)[1]);
+            PhoneHost.Tap(app, "-1000");
+            Assert.EndsWith(" DummyData1", PhoneHost.Screen(app)[1]);
+            PhoneHost.Tap(app, "-1000");
+            Assert.EndsWith(" DummyData1", PhoneHost.Screen(app)[1]);
+            for (int i = 0; i < 10; i++)
+            {
+                PhoneHost.Tap(app, "+1000");
+            }
+
+            List<string> screen = PhoneHost.Screen(app);
+            Assert.EndsWith(" DummyData10000", screen[screen.Count - 1]);
+        }
     }
 }
