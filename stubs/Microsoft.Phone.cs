@@ -18,7 +18,7 @@ namespace Microsoft.Phone.Controls
         public event EventHandler<NavigationFailedEventArgs> NavigationFailed;
 
         // Creates the page class that the page's XAML names in x:Class.
-        public bool Navigate(Uri source)
+        public void Navigate(Uri source)
         {
             try
             {
@@ -39,8 +39,6 @@ namespace Microsoft.Phone.Controls
             {
                 this.Navigated(this, new NavigationEventArgs());
             }
-
-            return true;
         }
     }
 }

@@ -28,13 +28,13 @@ public static class PhoneHost
             }
         }
 
-        app.ApplicationLifetimeObjects.OfType<PhoneApplicationService>().First().OnClosing();
+        Service(app).OnClosing();
     }
 
     public static App Launch()
     {
         App app = new App();
-        app.ApplicationLifetimeObjects.OfType<PhoneApplicationService>().First().OnLaunching();
+        Service(app).OnLaunching();
         string page = Application.Read(new Uri("WMAppManifest.xml", UriKind.Relative)).Descendants("DefaultTask").First().Attribute("NavigationPage").Value;
         Run(app, delegate { app.RootFrame.Navigate(new Uri(page, UriKind.Relative)); });
         return app;
@@ -67,6 +67,11 @@ public static class PhoneHost
         }
 
         return lines;
+    }
+
+    private static PhoneApplicationService Service(App app)
+    {
+        return app.ApplicationLifetimeObjects.OfType<PhoneApplicationService>().First();
     }
 
     private static void Show(App app)

@@ -85,10 +85,10 @@ namespace System.Windows
                     continue;
                 }
 
+                IList list = property.GetValue(target) as IList;
                 foreach (XElement value in name.Length > 1 ? child.Elements() : new[] { child })
                 {
                     object created = Create(value, component, dataContext);
-                    IList list = property.GetValue(target) as IList;
                     if (list != null)
                     {
                         list.Add(created);
